@@ -75,6 +75,6 @@ public class GameActionStatus
 
 	static public bool posIsInPoint (Vector2 pos1, Vector2 pos2)
 	{
-		return false;
+		return Vector2.Distance (pos1, pos2) < touchDelta;
 	}
 }

@@ -53,4 +53,29 @@ public class GameTests
 		Assert.StartsWith ("playing 3", host.frame ("touch 1250 600"));
 		Assert.Equal ("title 3: CanvasOfTitle", host.frame ("touch 1250 700"));
 	}
+
+	[Fact]
+	public void posIsInPointIsStrictlyWithinTouchDelta ()
+	{
+		Assert.True (GameActionStatus.posIsInPoint (new Vector2 (10, 99), new Vector2 (10, 0)));
+		Assert.False (GameActionStatus.posIsInPoint (new Vector2 (60, 80), new Vector2 (0, 0)));
+	}
+
+	[Fact]
+	public void textBulletsPlaceCountUidsAndStyleTheFont ()
+	{
+		GameStatus.currentTextBulletUid = 7;
+		Rect rect = GameStatus.getBulletTextRect (3);
+		Assert.Equal ((1280f, 0f, 108f), (rect.x, rect.y, rect.width));
+		for (int i = 0; i < 25; i++)
+			GameStatus.textBulletList.Add (new TextBullet ("", rect, new Color ()));
+		Assert.Equal ((1, 25), (GameStatus.textBulletList [0].uid, GameStatus.textBulletList [24].uid));
+		rect = GameStatus.getBulletTextRect (1);
+		Assert.Equal ((3080f, 180f), (rect.x, rect.y));
+		GameStatus.currentTextBulletUid = 2000;
+		Assert.Equal (2000, new TextBullet ("", rect, new Color ()).uid);
+		Assert.Equal (1, GameStatus.currentTextBulletUid);
+		GameStatus.initFont ();
+		Assert.Equal ((36, 0.8f), (GameStatus.fontBullet.fontSize, GameStatus.fontBullet.normal.textColor.a));
+	}
 }
