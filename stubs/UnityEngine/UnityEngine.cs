@@ -74,13 +74,12 @@ namespace UnityEngine
 
 	public struct Vector3
 	{
-		public float x, y, z;
+		public float x, y;
 
 		public Vector3 (float x, float y)
 		{
 			this.x = x;
 			this.y = y;
-			z = 0;
 		}
 	}
 
