@@ -22,7 +22,7 @@ public class CanvasOfStage1 : MonoBehaviour
 	{
 		if (GameStatus.currentSceneState == SceneState.playing && GameStatus.currentStage == 1) {
 			ca.enabled = true;
-			if (GameStatus.bulbInOn) {
+			if (GameStatus.bulbIsOn) {
 				lightTexRT.localPosition = MapBank.mapList [0].lightPos;
 			} else {
 				// The light is parked far off-screen at x 9999 rather than deactivated.
@@ -31,11 +31,11 @@ public class CanvasOfStage1 : MonoBehaviour
 			// This throws when fewer than two touches are held, so the fallback shows the first
 			// touch instead.
 			try {
-				debugLogText.text = Vector2.Distance (GameActionStatus.touchedPosition [0], MapBank.mapList [0].solution [0]) + ";" + Vector2.Distance (GameActionStatus.touchedPosition [1], MapBank.mapList [0].solution [1]) + ";" + GameStatus.bulbInOn;
+				debugLogText.text = Vector2.Distance (GameActionStatus.touchedPosition [0], MapBank.mapList [0].solution [0]) + ";" + Vector2.Distance (GameActionStatus.touchedPosition [1], MapBank.mapList [0].solution [1]) + ";" + GameStatus.bulbIsOn;
 			} catch {
 				// With no touch at all, the inner catch keeps the previous text on screen.
 				try {
-					debugLogText.text = GameActionStatus.touchedPosition [0].x + "," + GameActionStatus.touchedPosition [0].y + ";" + GameStatus.bulbInOn;
+					debugLogText.text = GameActionStatus.touchedPosition [0].x + "," + GameActionStatus.touchedPosition [0].y + ";" + GameStatus.bulbIsOn;
 				} catch {
 
 				}

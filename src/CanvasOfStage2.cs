@@ -22,7 +22,7 @@ public class CanvasOfStage2 : MonoBehaviour
 		// The canvas is shown only while stage 2 is being played; stage N reads mapList [N - 1].
 		if (GameStatus.currentSceneState == SceneState.playing && GameStatus.currentStage == 2) {
 			ca.enabled = true;
-			if (GameStatus.bulbInOn) {
+			if (GameStatus.bulbIsOn) {
 				lightTexRT.localPosition = MapBank.mapList [1].lightPos;
 			} else {
 				// x 9999 keeps the light off-screen while the bulb is off.

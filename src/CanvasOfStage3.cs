@@ -22,7 +22,7 @@ public class CanvasOfStage3 : MonoBehaviour
 		// mapList [2].
 		if (GameStatus.currentSceneState == SceneState.playing && GameStatus.currentStage == 3) {
 			ca.enabled = true;
-			if (GameStatus.bulbInOn) {
+			if (GameStatus.bulbIsOn) {
 				lightTexRT.localPosition = MapBank.mapList [2].lightPos;
 			} else {
 				// The off-screen x hides the light without disabling its object.

@@ -22,7 +22,7 @@ public class CanvasOfStage4 : MonoBehaviour
 		// mapList [3].
 		if (GameStatus.currentSceneState == SceneState.playing && GameStatus.currentStage == 4) {
 			ca.enabled = true;
-			if (GameStatus.bulbInOn) {
+			if (GameStatus.bulbIsOn) {
 				lightTexRT.localPosition = MapBank.mapList [3].lightPos;
 			} else {
 				// The off-screen x hides the light without disabling its object.

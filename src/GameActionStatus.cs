@@ -14,13 +14,13 @@ public class GameActionStatus
 		switch (GameStatus.currentStage) {
 
 		case 1:
-			// Any other touch count leaves bulbInOn as it was.
+			// Any other touch count leaves bulbIsOn as it was.
 			if (touchedPosition.Count == 2) {
 				// The two touches may match the two solution points in either order.
 				if ((Vector2.Distance (touchedPosition [0], MapBank.mapList [0].solution [0]) < touchDelta && Vector2.Distance (touchedPosition [1], MapBank.mapList [0].solution [1]) < touchDelta) || (Vector2.Distance (touchedPosition [0], MapBank.mapList [0].solution [1]) < touchDelta && Vector2.Distance (touchedPosition [1], MapBank.mapList [0].solution [0]) < touchDelta)) {
-					GameStatus.bulbInOn = true;
+					GameStatus.bulbIsOn = true;
 				} else {
-					GameStatus.bulbInOn = false;
+					GameStatus.bulbIsOn = false;
 				}
 			}
 

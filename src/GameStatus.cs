@@ -23,14 +23,14 @@ public class GameStatus
 	static public int bundleVersion = 1;
 	static public SceneState currentSceneState = SceneState.title;
 	static public int currentStage = 1;
-	static public bool bulbInOn = false;
+	static public bool bulbIsOn = false;
 
 	static public void startStage (int id)
 	{
 		currentStage = id;
 		currentSceneState = SceneState.playing;
 		// Resetting the bulb makes every stage start dark.
-		bulbInOn = false;
+		bulbIsOn = false;
 	}
 
 	static public List<TextBullet> textBulletList = new List<TextBullet> ();

@@ -17,7 +17,7 @@ public class GameTests
 	[Fact]
 	public void aStageButtonShowsThatStageDark ()
 	{
-		GameStatus.bulbInOn = true;
+		GameStatus.bulbIsOn = true;
 		Assert.Equal ("playing 2: CanvasOfStage2 light (9999, 0)", host.frame ("click 2"));
 	}
 
