@@ -42,7 +42,7 @@ public class GameStatus
 	{
 		fontBullet.normal.background = null;
 		fontBullet.normal.textColor = new Color (0.3f, 0.1f, 0.1f, 0.8f);
-		fontBullet.fontSize = 36;
+		fontBullet.fontSize = textBulletSize;
 	}
 
 	/// <summary>
@@ -57,7 +57,7 @@ public class GameStatus
 		} else {
 			// Example: with 25 bullets, x = 1280 + 1000 + 800 = 3080; y steps in 36-pixel rows by
 			// the last uid modulo 20.
-			return new Rect (1280 + 40 * textBulletList.Count + Mathf.FloorToInt (textBulletList.Count / 20) * 800, 36 * (textBulletList [textBulletList.Count - 1].uid % 20), strlength * textBulletSize, textBulletSize);
+			return new Rect (1280 + 40 * textBulletList.Count + Mathf.FloorToInt (textBulletList.Count / 20) * 800, textBulletSize * (textBulletList [textBulletList.Count - 1].uid % 20), strlength * textBulletSize, textBulletSize);
 		}
 
 	}
